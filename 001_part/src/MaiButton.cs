@@ -9,6 +9,11 @@ using System.Windows;
 
 class MaiButton : Button
 {
+    static MaiButton()
+    {
+        EventManager.RegisterClassHandler(typeof(MaiButton), ClickEvent, new RoutedEventHandler(StaticClickEventHandler));
+    }
+
     protected static void StaticClickEventHandler(object sender, RoutedEventArgs e)
     {
         // A sender of any other type throws InvalidCastException here.
