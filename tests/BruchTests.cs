@@ -28,6 +28,7 @@ public class BruchTests
 
         Assert.Equal("Ergebnis", lines[^3]);
         Assert.Equal("5/6", lines[^2]);
+        Assert.Equal("2/11", RunMain(typeof(Bruch).Assembly, "1\n11\n1\n11\n")[^2]);
     }
 
     [Fact]
@@ -41,9 +42,9 @@ public class BruchTests
     }
 
     [Fact]
-    public void Kuerze_DividesByEachCommonDivisorInTurn()
+    public void Kuerze_DividesByTheGreatestCommonDivisor()
     {
-        var bruch = new Bruch { Zaehler = 36, Nenner = 72 };
+        var bruch = new Bruch { Zaehler = 81, Nenner = 162 };
 
         bruch.Kuerze();
 

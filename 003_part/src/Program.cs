@@ -23,8 +23,8 @@ public class Bruch
 
 	public void Kuerze()
 	{
-		// Each divisor from 9 down to 1 is tried once, so 6/8 becomes 3/4 at divisor 2.
-		for (int teiler = 9; teiler > 0; teiler--)
+		// Tries each divisor from the denominator down, so the first common one is the greatest: 6/8 becomes 3/4 at divisor 2.
+		for (int teiler = Math.Abs(Nenner); teiler > 1; teiler--)
 		{
 			if (Zaehler % teiler == 0 && Nenner % teiler == 0)
 			{
