@@ -27,22 +27,22 @@ namespace Eratosthenes
 
                 int upperRootLimit = (int)(System.Math.Sqrt(upperLimit) + 0.5);
 
-                bool[] isComposite = new bool[upperLimit + 1];
+                bool[] isPrime = new bool[upperLimit + 1];
 
                 for (int i = 1; i <= upperLimit; ++i)
-                    isComposite[i] = true;
+                    isPrime[i] = true;
 
                 for (int i = 2; i <= upperRootLimit; ++i)
                 {
-                    if (isComposite[i])
+                    if (isPrime[i])
                     {
                         for (int k = i; k * i <= upperLimit; ++k)
-                            isComposite[k * i] = false;
+                            isPrime[k * i] = false;
                     }
                 }
 
                 for (int i = 2; i <= upperLimit; ++i)
-                    if (isComposite[i])
+                    if (isPrime[i])
                         primes.Add(i);
 
                 listBox.ItemsSource = primes;
