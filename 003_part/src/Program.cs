@@ -1,5 +1,5 @@
 /*
- * Reads two fractions, adds a copy of the first to the second, then reduces and prints the sum;
+ * Reads two fractions, adds the second to a copy of the first, then reduces and prints the sum;
  * Addiere overwrites its own fields, then calls Kuerze and Zeige.
  */
 using System;
